@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Countdown shown as on-screen text. At 1 second or less it ends the game.
+/// </summary>
+public class Timer : MonoBehaviour {
+
+	public float timeLeft = 31;
+	public AudioClip death;
+	public GameObject arrow;
+	public GameObject pause;
+	// Update is called once per frame
+	void Update () {
+
+		
+		timeLeft -= Time.deltaTime;
+		// Ending at 1 rather than 0 means the display never shows 0. This still runs every frame
+		// after timeScale is 0, because deltaTime is then 0 and timeLeft stays put.
+		if (timeLeft <= 1) {
+				
+				AudioSource.PlayClipAtPoint(death, transform.position);
+				Time.timeScale = 0;
+				transform.gameObject.GetComponent<GameOverGUI>().enabled=true;		
+				Destroy (arrow);
+				Destroy (pause);
+		}
+		
+		
+		// The cast truncates, so 4.9 seconds shows as 4.
+		guiText.text = "TIME: " + (int)timeLeft;
+		
+	}
+}
