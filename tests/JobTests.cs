@@ -123,20 +123,22 @@ public class JobTests {
 	[InlineData("run with group art")]
 	[InlineData("boss")]
 	public void AMatchingGhostClearsItsColourNearbyForPointsAndTime (string scene) {
-		Play.Run(scene, "press Jump", "press Fire1");
-		GameObject shot = Play.Shots()[0];
-		string colour = shot.tag + "Grid";
-		GameObject target = Play.Tagged(colour).Find(g => g.transform.position.y < 0);
-		int before = Play.Tagged(colour).Count;
+		Play.Run(scene, "press Jump");
 		Timer timer = Play.Find("timer").GetComponent<Timer>();
-		float timeLeft = timer.timeLeft;
-		shot.transform.position = target.transform.position;
-		Play.Then("frames 1");
-		int removed = before - Play.Tagged(colour).Count;
-		Assert.False(target);
-		Assert.False(shot);
-		Assert.Equal(250 * removed, PlayerPrefs.GetInt("gghostsscore"));
-		Assert.Equal(timeLeft + 5 * removed - 0.02f, timer.timeLeft, 3);
+		for (int colour = 0; colour < 4; colour++) {
+			string cells = Play.Colours[colour] + "GhostGrid";
+			int before = Play.Tagged(cells).Count;
+			int points = PlayerPrefs.GetInt("gghostsscore");
+			float timeLeft = timer.timeLeft;
+			GameObject target = Play.Cell(colour);
+			GameObject shot = Play.Shoot(colour, target.transform.position);
+			Play.Then("frames 1");
+			int removed = before - Play.Tagged(cells).Count;
+			Assert.False(target);
+			Assert.False(shot);
+			Assert.Equal(points + 250 * removed, PlayerPrefs.GetInt("gghostsscore"));
+			Assert.Equal(timeLeft + 5 * removed - 0.02f, timer.timeLeft, 3);
+		}
 		Assert.Equal(0, PlayerPrefs.GetInt("ghostmisses"));
 	}
 
@@ -173,10 +175,7 @@ public class JobTests {
 		Assert.Equal("TIME: 30", Play.Text("timer"));
 		string screens = Play.Then("frames 1499");
 		Assert.Contains("log: sound death", screens);
-		Assert.Equal(0, Time.timeScale);
-		Assert.True(Play.Script(Play.Find("timer"), "GameOverGUI").enabled);
-		Assert.Null(Play.Find("arrow"));
-		Assert.Null(Play.Find("pause"));
+		Play.AssertGameOver("timer", "GameOverGUI");
 		Play.Then("click Quit Game");
 		Assert.True(Host.Quitting);
 	}
@@ -190,10 +189,7 @@ public class JobTests {
 		PlayerPrefs.SetInt("ghostmisses", 5);
 		string screens = Play.Then("frames 1");
 		Assert.Contains("log: sound death", screens);
-		Assert.Equal(0, Time.timeScale);
-		Assert.True(Play.Script(Play.Find("fallout"), "GameOverGUI").enabled);
-		Assert.Null(Play.Find("arrow"));
-		Assert.Null(Play.Find("pause"));
+		Play.AssertGameOver("fallout", "GameOverGUI");
 	}
 
 	[Theory]
@@ -205,7 +201,7 @@ public class JobTests {
 	[InlineData("boss hard", "GameOverGUIBossHard")]
 	public void GameOverMenusReplayTheirSceneOrGoToTheMenu (string scene, string menu) {
 		Play.Run(scene, "frames 900");
-		Assert.True(Play.Script(Play.Find("player"), menu).enabled);
+		Play.AssertGameOver("player", menu);
 		Assert.Equal(new[] { "[Replay?]", "[Main Menu]", "[Quit Game]" }, Host.Drawn);
 		Play.Dirty();
 		Play.Then("click Replay?");
@@ -232,13 +228,26 @@ public class JobTests {
 
 	[Fact]
 	public void ChairsComeAtTheRunnerAndThosePassingAreRemoved () {
-		Play.Run("run with group art", "press Jump", "frames 200");
+		Play.Run("run with group art", "press Jump");
+		HashSet<GameObject> chairs = new HashSet<GameObject>();
+		for (int second = 0; second < 18; second++) {
+			Play.Then("frames 50");
+			chairs.UnionWith(Play.Tagged("Chair"));
+		}
+		Assert.InRange(chairs.Count, 4, 18);
 		GameObject chair = Play.Tagged("Chair")[0];
 		float x = chair.transform.position.x;
 		Play.Then("frames 50");
 		Assert.Equal(x - 2, chair.transform.position.x, 2);
 		Play.Then("frames 400");
 		Assert.False(chair);
+
+		Play.Run("boss", "press Jump");
+		Object.Destroy(Play.Find("spawner"));
+		Play.Then("frames 495");
+		Assert.Empty(Play.Tagged("Chair"));
+		Play.Then("frames 205");
+		Assert.NotEmpty(Play.Tagged("Chair"));
 	}
 
 	[Fact]
@@ -246,10 +255,7 @@ public class JobTests {
 		string screens = Play.Run("level2", "frames 500");
 		Assert.Contains("log: sound death", screens);
 		Assert.Equal(0, Play.Find("player").GetComponent<PlayerHealthSCLevel2>().health);
-		Assert.Equal(0, Time.timeScale);
-		Assert.True(Play.Script(Play.Find("player"), "GameOverGUILevel2").enabled);
-		Assert.Null(Play.Find("arrow"));
-		Assert.Null(Play.Find("pause"));
+		Play.AssertGameOver("player", "GameOverGUILevel2");
 	}
 
 	[Fact]
@@ -290,7 +296,7 @@ public class JobTests {
 		Play.Run("boss hard");
 		GameObject boss = Play.Find("boss");
 		boss.GetComponent<BossHealth>().health = 1;
-		Play.Loaded(boss.transform.position + new Vector3(-0.5f, -0.5f, 0));
+		Play.Shoot(0, boss.transform.position + new Vector3(-0.9f, -0.9f, 0));
 		Play.Then("frames 2");
 		Assert.Equal(new[] { "[Menu]" }, Host.Drawn);
 		Play.Dirty();
@@ -360,7 +366,7 @@ public class JobTests {
 		Assert.Equal(320, Play.Find("rotate4").transform.eulerAngles.z, 1);
 		Assert.Equal(5, Play.Find("rotate5").transform.eulerAngles.z, 1);
 
-		GameObject shot = Play.Loaded(new Vector3(-4, 4.5f, 0));
+		GameObject shot = Play.Shoot(0, Play.Find("ceiling").transform.position);
 		Play.Then("frames 1");
 		Assert.Equal(3.5f, shot.transform.position.y, 3);
 	}

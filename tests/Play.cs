@@ -34,21 +34,28 @@ static class Play {
 		return new List<GameObject>(GameObject.FindGameObjectsWithTag(tag));
 	}
 
+	public static readonly string[] Colours = { "Green", "Red", "Yellow", "Purple" };
+
 	// The ghosts at or from the launcher, of any colour.
 	public static List<GameObject> Shots () {
 		List<GameObject> shots = new List<GameObject>();
-		foreach (string colour in new[] { "Green", "Red", "Yellow", "Purple" }) {
+		foreach (string colour in Colours) {
 			shots.AddRange(Tagged(colour + "Ghost"));
 		}
 		return shots;
 	}
 
-	// Loads a ghost at the launcher and puts it where the next physics step makes it touch.
-	public static GameObject Loaded (Vector3 at) {
-		Then("press Fire1");
-		GameObject shot = Shots()[0];
-		shot.transform.position = at;
-		return shot;
+	// A ghost of that colour (0 green, 1 red, 2 yellow, 3 purple) made from the launcher's prefab
+	// where the next physics step makes it touch what is there.
+	public static GameObject Shoot (int colour, Vector3 at) {
+		ArrowControllerScript launcher = Find("arrow").GetComponent<ArrowControllerScript>();
+		Transform[] prefabs = { launcher.shotPrefab, launcher.shotPrefab2, launcher.shotPrefab3, launcher.shotPrefab4 };
+		return ((Transform)Object.Instantiate(prefabs[colour], at, Quaternion.identity)).gameObject;
+	}
+
+	// A grid ghost of that colour in the grid's rows.
+	public static GameObject Cell (int colour) {
+		return Tagged(Colours[colour] + "GhostGrid").Find(g => g.transform.position.y < 0);
 	}
 
 	public static void Dirty () {
@@ -59,6 +66,14 @@ static class Play {
 	public static void AssertCleared () {
 		Assert.Equal(0, PlayerPrefs.GetInt("gghostsscore", -1));
 		Assert.Equal(0, PlayerPrefs.GetInt("ghostmisses", -1));
+	}
+
+	// The game is over: time frozen, the holder's game-over menu shown, launcher and pause menu gone.
+	public static void AssertGameOver (string holder, string menu) {
+		Assert.Equal(0, Time.timeScale);
+		Assert.True(Script(Find(holder), menu).enabled);
+		Assert.Null(Find("arrow"));
+		Assert.Null(Find("pause"));
 	}
 
 	// The script of that class name on the object.

@@ -41,10 +41,6 @@ namespace UnityEngine {
 			return id;
 		}
 
-		public override string ToString () {
-			return name;
-		}
-
 		public static Object Instantiate (Object original) {
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			return Instantiate(original, source.transform.position, source.transform.rotation);
