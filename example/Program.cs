@@ -12,9 +12,17 @@ public static class Example {
 		Console.Write(Start(args.Length > 0 ? string.Join(" ", args) : "menu"));
 		string line;
 		while (!Host.Quitting && (line = Console.ReadLine()) != null) {
-			Console.Write(Run(line));
+			try {
+				Console.Write(Run(line));
+			} catch (FormatException) {
+				Console.Write(Usage);
+			} catch (IndexOutOfRangeException) {
+				Console.Write(Usage);
+			}
 		}
 	}
+
+	const string Usage = "commands: frames N, press KEY, hold KEY N, mouse DY, click NAME, type N TEXT, load SCENE, show NAME\n";
 
 	// A new run that opens the named scene and plays its first frame.
 	public static string Start (string scene) {
@@ -57,14 +65,14 @@ public static class Example {
 			Host.Type(int.Parse(args[0]), args.Length > 1 ? args[1] : "");
 			break;
 		case "load":
-			Host.Load(rest);
+			Application.LoadLevel(rest);
 			break;
 		case "show":
 			return Show(rest);
 		case "":
 			return "";
 		default:
-			return "commands: frames N, press KEY, hold KEY N, mouse DY, click NAME, type N TEXT, load SCENE, show NAME\n";
+			return Usage;
 		}
 		Step();
 		return Screen();
