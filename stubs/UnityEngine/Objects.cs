@@ -41,15 +41,20 @@ namespace UnityEngine {
 			return id;
 		}
 
+		// The object itself, or the object a component is on.
+		static GameObject Owner (Object o) {
+			return o as GameObject ?? ((Component)o).gameObject;
+		}
+
 		public static Object Instantiate (Object original) {
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
+			GameObject source = Owner(original);
 			return Instantiate(original, source.transform.position, source.transform.rotation);
 		}
 
 		// A live copy of the object with its children and copies of its components' fields; given a
 		// component, the copy's component of the same place is returned.
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
+			GameObject source = Owner(original);
 			List<Component> copies = new List<Component>();
 			GameObject copy = Copy(source, null, copies);
 			copy.name = source.name + "(Clone)";
@@ -94,8 +99,7 @@ namespace UnityEngine {
 		}
 
 		public static void DontDestroyOnLoad (Object o) {
-			GameObject go = o as GameObject ?? ((Component)o).gameObject;
-			go.kept = true;
+			Owner(o).kept = true;
 		}
 	}
 
