@@ -173,8 +173,8 @@ public class JobTests {
 	public void WhenTimeRunsOutTheGameIsOver () {
 		Play.Run("run with group art", "press Jump");
 		Assert.Equal("TIME: 30", Play.Text("timer"));
-		string screens = Play.Then("frames 1499");
-		Assert.Contains("log: sound death", screens);
+		string screens = Play.Then("frames 1499", "frames 5");
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(screens, "log: sound death"));
 		Play.AssertGameOver("timer", "GameOverGUI");
 		Play.Then("click Quit Game");
 		Assert.True(Host.Quitting);
@@ -332,8 +332,10 @@ public class JobTests {
 		Assert.Contains("FormatException", Play.Then("type 2 ", "click Add Score"));
 		Assert.False(PlayerPrefs.HasKey("HighScore3Score"));
 
-		Play.Then("click Clear Leaderboard", "click Get LeaderBoard");
+		Play.Then("click Clear Leaderboard");
 		Assert.False(PlayerPrefs.HasKey("HighScore1Score"));
+		Assert.DoesNotContain("900", Host.Drawn);
+		Play.Then("click Get LeaderBoard");
 		Assert.DoesNotContain("900", Host.Drawn);
 		Play.Then("click Play Again");
 		Assert.Equal("run with group art", Host.Scene);

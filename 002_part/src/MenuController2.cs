@@ -69,8 +69,8 @@ public class MenuController2 : MonoBehaviour {
 
         if (GUILayout.Button("Clear Leaderboard",bigFont))
         {
-            // The shown list is not refreshed here, so old rows stay until fetched again.
             HighScoreManager._instance.ClearLeaderBoard();
+            highscore = HighScoreManager._instance.GetHighScore();
         }
 
         GUILayout.Space(30);

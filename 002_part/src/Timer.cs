@@ -14,8 +14,8 @@ public class Timer : MonoBehaviour {
 
 		
 		timeLeft -= Time.deltaTime;
-		// Ending at 1 rather than 0 means the display never shows 0. This still runs every frame
-		// after timeScale is 0, because deltaTime is then 0 and timeLeft stays put.
+		// Ending at 1 rather than 0 means the display never shows 0. The countdown then stops, so
+		// the game ends once.
 		if (timeLeft <= 1) {
 				
 				AudioSource.PlayClipAtPoint(death, transform.position);
@@ -23,6 +23,7 @@ public class Timer : MonoBehaviour {
 				transform.gameObject.GetComponent<GameOverGUI>().enabled=true;		
 				Destroy (arrow);
 				Destroy (pause);
+				enabled = false;
 		}
 		
 		
