@@ -316,6 +316,7 @@ public class JobTests {
 		Assert.InRange(score, 550, 552);
 		Assert.Equal("SCORE:" + score, Play.Text("score"));
 		Assert.Equal(score, PlayerPrefs.GetInt("Score"));
+		Assert.Equal(score, PlayerPrefs.GetInt("HighScore"));
 		Assert.Equal("HIGH SCORE:900", Play.Text("highscore"));
 		Play.Then("load menu");
 		Assert.Equal(900, PlayerPrefs.GetInt("HighScore"));
@@ -329,8 +330,9 @@ public class JobTests {
 		Assert.Equal(900, PlayerPrefs.GetInt("HighScore1Score"));
 		Assert.Equal("Ann", PlayerPrefs.GetString("HighScore1Name"));
 
-		Assert.Contains("FormatException", Play.Then("type 2 ", "click Add Score"));
+		Assert.DoesNotContain("Exception", Play.Then("type 2 ", "click Add Score"));
 		Assert.False(PlayerPrefs.HasKey("HighScore3Score"));
+		Assert.Contains("[Play Again]", Host.Drawn);
 
 		Play.Then("click Clear Leaderboard");
 		Assert.False(PlayerPrefs.HasKey("HighScore1Score"));

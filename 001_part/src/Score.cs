@@ -19,8 +19,8 @@ public class Score : MonoBehaviour
         // Fifty points per second survived plus ghost points, e.g. 10 s and 30 ghost points give
         // 530.
         score = (int)(Time.timeSinceLevelLoad * 50 + ghostscore);
-        // Multiplication binds first, so this is Time.time minus 50 times level time plus ghosts.
-        finalscore = (int)(Time.time - Time.timeSinceLevelLoad * 50 + ghostscore);
+        // The score the level ends with, saved as HighScore.
+        finalscore = (int)(Time.timeSinceLevelLoad * 50 + ghostscore);
         guiText.text = RuntimeServices.op_Addition("SCORE:", (object)score);
         // Written every frame so later screens read the latest value.
         PlayerPrefs.SetInt("Score", score);

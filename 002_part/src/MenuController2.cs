@@ -57,9 +57,13 @@ public class MenuController2 : MonoBehaviour {
         // Save High Score
         if (GUILayout.Button("Add Score", bigFont))
         {            
-            // int.Parse throws on an empty or non-numeric score field, so nothing is saved then.
-            HighScoreManager._instance.SaveHighScore(name, int.Parse(score));
-            highscore = HighScoreManager._instance.GetHighScore();
+            // An empty or non-numeric score field saves nothing.
+            int value;
+            if (int.TryParse(score, out value))
+            {
+                HighScoreManager._instance.SaveHighScore(name, value);
+                highscore = HighScoreManager._instance.GetHighScore();
+            }
         }
 
         if (GUILayout.Button("Get LeaderBoard",bigFont))
