@@ -20,7 +20,7 @@ public class Score : MonoBehaviour
         // 530.
         score = (int)(Time.timeSinceLevelLoad * 50 + ghostscore);
         // The score the level ends with, saved as HighScore.
-        finalscore = (int)(Time.timeSinceLevelLoad * 50 + ghostscore);
+        finalscore = score;
         guiText.text = RuntimeServices.op_Addition("SCORE:", (object)score);
         // Written every frame so later screens read the latest value.
         PlayerPrefs.SetInt("Score", score);
