@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -11,47 +10,41 @@ public class BossPause : MonoBehaviour
 {
     public Font font;
 
-    public virtual void Main()
-    {
-    }
-
     private bool pause;
 
     public virtual void Start()
     {
         pause = false;
         // Resets time scale so a scene loaded while another was paused does not start frozen.
-        Time.timeScale = (float)1;
+        Time.timeScale = 1;
     }
 
     public virtual void Update()
     {
-        bool i = true;
         // GetKeyDown still fires while timeScale is 0, so Escape can both pause and resume.
         if (Input.GetKeyDown("escape"))
-            if (pause == i)
+            if (pause)
             {
                 pause = false;
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
             }
             else if (!pause)
             {
                 pause = true;
-                Time.timeScale = (float)0;
+                Time.timeScale = 0;
             }
     }
 
     public virtual void OnGUI()
     {
-        bool i = true;
         GUI.skin.button.font = font;
-        if (pause == i)
+        if (pause)
         {
             if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 90, 500, 50), "Main Menu"))
             {
                 // Restore normal time before loading, otherwise the menu scene would inherit a
                 // frozen clock.
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
                 // Clears the carried ghost count and misses so the next run starts from zero.
                 PlayerPrefs.SetInt("gghostsscore", 0);
                 PlayerPrefs.Save();
@@ -63,9 +56,5 @@ public class BossPause : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 20, 500, 50), "Quit Game"))
                 Application.Quit();
         }
-    }
-
-    public BossPause()
-    {
     }
 }

@@ -18,14 +18,10 @@ public class ObstacleSpawn : MonoBehaviour
         while (true)
         {
             // Int overload of Range excludes the max, so the delay is 1 to 4 whole seconds.
-            yield return new WaitForSeconds((float)UnityEngine.Random.Range(1, 5));
+            yield return new WaitForSeconds(UnityEngine.Random.Range(1, 5));
             // Range(0, 3) picks index 0, 1 or 2, matching the three slots filled above.
             Instantiate(group[UnityEngine.Random.Range(0, 3)], transform.position, Quaternion.identity);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 
     public ObstacleSpawn()

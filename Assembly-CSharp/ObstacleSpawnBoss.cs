@@ -18,14 +18,10 @@ public class ObstacleSpawnBoss : MonoBehaviour
         while (true)
         {
             // Int Range excludes 15, so boss spawns wait 10 to 14 whole seconds.
-            yield return new WaitForSeconds((float)UnityEngine.Random.Range(10, 15));
+            yield return new WaitForSeconds(UnityEngine.Random.Range(10, 15));
             // Range(0, 3) yields 0 to 2, covering the three prefab slots.
             Instantiate(group[UnityEngine.Random.Range(0, 3)], transform.position, Quaternion.identity);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 
     public ObstacleSpawnBoss()

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -11,47 +10,41 @@ public class PauseMenu : MonoBehaviour
 {
     public Font font;
 
-    public virtual void Main()
-    {
-    }
-
     private bool pause;
 
     public virtual void Start()
     {
         pause = false;
         // Scenes reached from a paused menu would otherwise keep timeScale at 0.
-        Time.timeScale = (float)1;
+        Time.timeScale = 1;
     }
 
     public virtual void Update()
     {
-        bool i = true;
         // Key input is polled per frame regardless of timeScale, so resuming works while frozen.
         if (Input.GetKeyDown("escape"))
-            if (pause == i)
+            if (pause)
             {
                 pause = false;
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
             }
             else if (!pause)
             {
                 pause = true;
-                Time.timeScale = (float)0;
+                Time.timeScale = 0;
             }
     }
 
     public virtual void OnGUI()
     {
-        bool i = true;
         GUI.skin.button.font = font;
-        if (pause == i)
+        if (pause)
         {
             if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 90, 500, 50), "Main Menu"))
             {
                 // Time must be unfrozen before any scene change, since timeScale persists across
                 // loads.
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
                 PlayerPrefs.SetInt("gghostsscore", 0);
                 PlayerPrefs.Save();
                 PlayerPrefs.SetInt("ghostmisses", 0);
@@ -63,7 +56,7 @@ public class PauseMenu : MonoBehaviour
             {
                 // Replay clears the stored ghost score and misses too, so the restarted level does
                 // not inherit the old run's totals.
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
                 PlayerPrefs.SetInt("gghostsscore", 0);
                 PlayerPrefs.Save();
                 PlayerPrefs.SetInt("ghostmisses", 0);
@@ -75,9 +68,5 @@ public class PauseMenu : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 50, 500, 50), "Quit Game"))
                 Application.Quit();
         }
-    }
-
-    public PauseMenu()
-    {
     }
 }

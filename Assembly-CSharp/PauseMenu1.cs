@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -10,46 +9,40 @@ public class PauseMenu1 : MonoBehaviour
 {
     public Font font;
 
-    public virtual void Main()
-    {
-    }
-
     private bool pause;
 
     public virtual void Start()
     {
         pause = false;
         // Guarantees running time on entry even if the previous scene left it at 0.
-        Time.timeScale = (float)1;
+        Time.timeScale = 1;
     }
 
     public virtual void Update()
     {
-        bool i = true;
         // GetKeyDown works while paused, which is what lets Escape resume play.
         if (Input.GetKeyDown("escape"))
-            if (pause == i)
+            if (pause)
             {
                 pause = false;
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
             }
             else if (!pause)
             {
                 pause = true;
-                Time.timeScale = (float)0;
+                Time.timeScale = 0;
             }
     }
 
     public virtual void OnGUI()
     {
-        bool i = true;
         GUI.skin.button.font = font;
-        if (pause == i)
+        if (pause)
         {
             if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 90, 500, 50), "Main Menu"))
             {
                 // Unfreeze time first, since the loaded scene keeps the current timeScale.
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
                 PlayerPrefs.SetInt("gghostsscore", 0);
                 PlayerPrefs.Save();
                 PlayerPrefs.SetInt("ghostmisses", 0);
@@ -61,7 +54,7 @@ public class PauseMenu1 : MonoBehaviour
             {
                 // Replay zeroes the saved ghost score and misses before reloading, so the new
                 // attempt starts clean.
-                Time.timeScale = (float)1;
+                Time.timeScale = 1;
                 PlayerPrefs.SetInt("gghostsscore", 0);
                 PlayerPrefs.Save();
                 PlayerPrefs.SetInt("ghostmisses", 0);
@@ -73,9 +66,5 @@ public class PauseMenu1 : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 50, 500, 50), "Quit Game"))
                 Application.Quit();
         }
-    }
-
-    public PauseMenu1()
-    {
     }
 }

@@ -9,10 +9,6 @@ public class Score : MonoBehaviour
     public int finalscore;
     public int ghostscore;
 
-    public virtual void Main()
-    {
-    }
-
     public virtual void Update()
     {
         ghostscore = PlayerPrefs.GetInt("gghostsscore");
@@ -21,15 +17,11 @@ public class Score : MonoBehaviour
         score = (int)(Time.timeSinceLevelLoad * 50 + ghostscore);
         // The score the level ends with, saved as HighScore.
         finalscore = score;
-        guiText.text = RuntimeServices.op_Addition("SCORE:", (object)score);
+        guiText.text = RuntimeServices.op_Addition("SCORE:", score);
         // Written every frame so later screens read the latest value.
         PlayerPrefs.SetInt("Score", score);
         PlayerPrefs.Save();
         PlayerPrefs.SetInt("HighScore", finalscore);
         PlayerPrefs.Save();
-    }
-
-    public Score()
-    {
     }
 }
