@@ -35,7 +35,7 @@ public class LoadingScreen : MonoBehaviour{
             guiTexture.texture = texture;
 
             //position this game object in the center of the screen,
-            transform.position = new Vector3(0.5f, 0.5f, (float)1.0);
+            transform.position = new Vector3(0.5f, 0.5f, 1.0f);
 
             //do not destroy this singleton when new levels are loaded
             DontDestroyOnLoad(this);

@@ -27,14 +27,12 @@ public class OutOfBounds : MonoBehaviour {
     void OnTriggerEnter2D(Collider2D other)
     {
 
-        int i = 1;
-
         if (other.tag == "GreenGhost")
         {
             // Read, add and save keep the stored count current for the row shift and the miss
             // display.
             ggmissess = PlayerPrefs.GetInt("ghostmisses");
-            ggmisses = ggmissess + i;
+            ggmisses = ggmissess + 1;
             PlayerPrefs.SetInt("ghostmisses", ggmisses);
             PlayerPrefs.Save();
             // Destroying the ghost stops it from triggering this zone again and counting twice.
@@ -44,7 +42,7 @@ public class OutOfBounds : MonoBehaviour {
         if (other.tag == "PurpleGhost")
         {
             ggmissess = PlayerPrefs.GetInt("ghostmisses");
-            ggmisses = ggmissess + i;
+            ggmisses = ggmissess + 1;
             PlayerPrefs.SetInt("ghostmisses", ggmisses);
             PlayerPrefs.Save();
             Destroy(other.gameObject);
@@ -53,7 +51,7 @@ public class OutOfBounds : MonoBehaviour {
         if (other.tag == "YellowGhost")
         {
             ggmissess = PlayerPrefs.GetInt("ghostmisses");
-            ggmisses = ggmissess + i;
+            ggmisses = ggmissess + 1;
             PlayerPrefs.SetInt("ghostmisses", ggmisses);
             PlayerPrefs.Save();
             Destroy(other.gameObject);
@@ -62,7 +60,7 @@ public class OutOfBounds : MonoBehaviour {
         if (other.tag == "RedGhost")
         {
             ggmissess = PlayerPrefs.GetInt("ghostmisses");
-            ggmisses = ggmissess + i;
+            ggmisses = ggmissess + 1;
             PlayerPrefs.SetInt("ghostmisses", ggmisses);
             PlayerPrefs.Save();
             Destroy(other.gameObject);

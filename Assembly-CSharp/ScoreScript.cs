@@ -9,12 +9,10 @@ public class ScoreScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        int i = 1;
-        
         highScore = PlayerPrefs.GetInt(highScoreKey, 0);
 
-        // With i of 1 this reads the key HighScore1Score, missing keys giving 0.
-        score = PlayerPrefs.GetInt("HighScore" + i + "Score");
+        // The leaderboard's best, rank 1; a missing key gives 0.
+        score = PlayerPrefs.GetInt("HighScore1Score");
 
     }
 	
@@ -31,7 +29,7 @@ public class ScoreScript : MonoBehaviour {
 		// Saves only on improvement, so a lower score never overwrites the stored best.
 		if (score > highScore)
         {
-            PlayerPrefs.SetInt("HighScore", score);
+            PlayerPrefs.SetInt(highScoreKey, score);
             PlayerPrefs.Save();
         }
     }

@@ -33,7 +33,6 @@ public class ScoringGreen : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 
 		int pt = 250;
-		int br = 1;
 
 		if (other.tag == "GreenGhost"){
 			// Every collider within rad of this object is checked, so one green ghost can match
@@ -67,7 +66,7 @@ public class ScoringGreen : MonoBehaviour {
 			// Misses are a single count shared by all colours under one key, saved at once so it
 			// survives a crash.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -75,33 +74,33 @@ public class ScoringGreen : MonoBehaviour {
 			
 			// Each wrong colour spawns a different prefab at the ghost's position and rotation
 			// before the ghost is removed.
-			GameObject newGhostA = Instantiate(newghost2, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost2, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		
 		if (other.tag == "YellowGhost"){
 
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 
 			
-			GameObject newGhostA = Instantiate(newghost3, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost3, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 
 		if (other.tag == "RedGhost"){
 
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 
 			
-			GameObject newGhostA = Instantiate(newghost4, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost4, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		}

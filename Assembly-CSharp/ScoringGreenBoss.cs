@@ -33,7 +33,6 @@ public class ScoringGreenBoss : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 		
 		int pt = 250;
-		int br = 1;
 		
 		if (other.tag == "GreenGhost"){
 			// Each green grid cell within rad adds 250 points and five seconds, so overlapping
@@ -65,7 +64,7 @@ public class ScoringGreenBoss : MonoBehaviour {
 			
 			// Misses share one key with every colour and every scoring script.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -76,7 +75,7 @@ public class ScoringGreenBoss : MonoBehaviour {
 		if (other.tag == "YellowGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -87,7 +86,7 @@ public class ScoringGreenBoss : MonoBehaviour {
 		if (other.tag == "RedGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();

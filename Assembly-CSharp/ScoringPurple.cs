@@ -27,7 +27,6 @@ public class ScoringPurple : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 
 		int pt = 250;
-		int br = 1;
 
 		if (other.tag == "PurpleGhost"){
 			// Each purple grid cell inside rad gives 250 points and five seconds. Two cells in
@@ -58,38 +57,38 @@ public class ScoringPurple : MonoBehaviour {
 
 			// One miss, added to the shared persistent count.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 
 			// Green, yellow and red misses spawn newghost2, newghost3 and newghost4 respectively
 			// at the same spot.
-			GameObject newGhostA = Instantiate(newghost2, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost2, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 
 		if (other.tag == "YellowGhost"){
 
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 
-			GameObject newGhostA = Instantiate(newghost3, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost3, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 
 		if (other.tag == "RedGhost"){
 
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 
-			GameObject newGhostA = Instantiate(newghost4, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost4, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		}

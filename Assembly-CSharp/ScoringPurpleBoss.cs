@@ -26,7 +26,6 @@ public class ScoringPurpleBoss : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 		
 		int pt = 250;
-		int br = 1;
 		
 		if (other.tag == "PurpleGhost"){
 			// Every purple grid cell within rad adds 250 points and five seconds on its own.
@@ -56,7 +55,7 @@ public class ScoringPurpleBoss : MonoBehaviour {
 			
 			// Adds one to the miss count shared by all colours.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -67,7 +66,7 @@ public class ScoringPurpleBoss : MonoBehaviour {
 		if (other.tag == "YellowGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -78,7 +77,7 @@ public class ScoringPurpleBoss : MonoBehaviour {
 		if (other.tag == "RedGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();

@@ -28,7 +28,6 @@ public class ScoringRed : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 
 		int pt = 250;
-		int br = 1;
 
 		if (other.tag == "RedGhost"){
 			// All red grid cells within rad count separately, each adding 250 points and five
@@ -59,38 +58,38 @@ public class ScoringRed : MonoBehaviour {
 
 			// One miss added to the shared persistent count.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 			
 			// Green, yellow and purple misses map to newghost2, newghost3 and newghost4, in that
 			// order.
-			GameObject newGhostA = Instantiate(newghost2, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost2, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		
 		if (other.tag == "YellowGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 			
-			GameObject newGhostA = Instantiate(newghost3, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost3, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		
 		if (other.tag == "PurpleGhost"){
 
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 
-			GameObject newGhostA = Instantiate(newghost4, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost4, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		}

@@ -27,7 +27,6 @@ public class ScoringRedBoss : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 		
 		int pt = 250;
-		int br = 1;
 		
 		if (other.tag == "RedGhost"){
 			// Each red grid cell in range adds 250 points and five seconds.
@@ -56,7 +55,7 @@ public class ScoringRedBoss : MonoBehaviour {
 			
 			// Adds to the miss count shared across colours.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -67,7 +66,7 @@ public class ScoringRedBoss : MonoBehaviour {
 		if (other.tag == "YellowGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -78,7 +77,7 @@ public class ScoringRedBoss : MonoBehaviour {
 		if (other.tag == "PurpleGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();

@@ -29,7 +29,6 @@ public class ScoringYellow : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 
 		int pt = 250;
-		int br = 1;
 
 		if (other.tag == "YellowGhost"){
 			// Every yellow grid cell within rad scores separately, at 250 points and five seconds
@@ -60,37 +59,37 @@ public class ScoringYellow : MonoBehaviour {
 
 			// One miss added to the shared persistent count.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 			
 			// Green, red and purple misses spawn newghost2, newghost3 and newghost4 respectively.
-			GameObject newGhostA = Instantiate(newghost2, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost2, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		
 		if (other.tag == "RedGhost"){
 
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 			
-			GameObject newGhostA = Instantiate(newghost3, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost3, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		
 		if (other.tag == "PurpleGhost"){
 
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
 
-			GameObject newGhostA = Instantiate(newghost4, other.transform.position, other.transform.rotation) as GameObject;
+			Instantiate(newghost4, other.transform.position, other.transform.rotation);
 			Destroy (other.gameObject);
 		}
 		}

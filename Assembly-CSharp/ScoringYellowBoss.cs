@@ -28,7 +28,6 @@ public class ScoringYellowBoss : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other) {			
 		
 		int pt = 250;
-		int br = 1;
 		
 		if (other.tag == "YellowGhost"){
 			// Each yellow grid cell in range gives 250 points and five seconds.
@@ -57,7 +56,7 @@ public class ScoringYellowBoss : MonoBehaviour {
 			
 			// Adds to the miss count shared with every colour.
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -68,7 +67,7 @@ public class ScoringYellowBoss : MonoBehaviour {
 		if (other.tag == "RedGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
@@ -79,7 +78,7 @@ public class ScoringYellowBoss : MonoBehaviour {
 		if (other.tag == "PurpleGhost"){
 			
 			ggmissess = PlayerPrefs.GetInt("ghostmisses");
-			ggmisses = ggmissess + br;
+			ggmisses = ggmissess + 1;
 			
 			PlayerPrefs.SetInt("ghostmisses", ggmisses);
 			PlayerPrefs.Save();
