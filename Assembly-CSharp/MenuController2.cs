@@ -11,7 +11,7 @@ public class MenuController2 : MonoBehaviour {
     private List<Scores> highscore;
 
     public Font font;
-    private string name = string.Empty;
+    private string playerName = string.Empty;
     private string score = string.Empty;
 
 
@@ -46,7 +46,7 @@ public class MenuController2 : MonoBehaviour {
 
         GUILayout.BeginHorizontal();
         GUILayout.Label("Name :");
-        name = GUILayout.TextField(name);
+        playerName = GUILayout.TextField(playerName);
         GUILayout.EndHorizontal();
 
         GUILayout.BeginHorizontal();
@@ -61,7 +61,7 @@ public class MenuController2 : MonoBehaviour {
             int value;
             if (int.TryParse(score, out value))
             {
-                HighScoreManager._instance.SaveHighScore(name, value);
+                HighScoreManager._instance.SaveHighScore(playerName, value);
                 highscore = HighScoreManager._instance.GetHighScore();
             }
         }
