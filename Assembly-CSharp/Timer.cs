@@ -14,7 +14,7 @@ public class Timer : MonoBehaviour {
 
 		
 		timeLeft -= Time.deltaTime;
-		// Ending at 1 rather than 0 means the display never shows 0. The countdown then stops, so
+		// At 1 second or less the game ends and the display shows 0. The countdown then stops, so
 		// the game ends once.
 		if (timeLeft <= 1) {
 				

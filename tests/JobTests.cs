@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// One short test for each job of JOBS.md, played through the example's scenes.
+// One short test for each job of the game (menus, aiming, firing, scoring, levels, boss, leaderboard),
+// played through the example's scenes.
 public class JobTests {
 
 	[Theory]
